@@ -1,8 +1,6 @@
-using Welririx.Core.Threading;
 using Welririx.Core.Business;
 using Welririx.Core.AccessControl;
 using Welririx.Core.Data;
-using Welririx.Core.ServerCommand;
 
 namespace Welririx.Core.Attachments
 {

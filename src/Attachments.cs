@@ -884,7 +884,7 @@ namespace Welririx.Core.Attachments
             get
             {
                 IComponent reference;
-                Result result = GetChild("Welririx.Core.Attachments.AttachmentLink", "AttachmentLink", out reference);
+                Result result = GetChild(ChildMoniker, "AttachmentLink", out reference);
 
                 if (result[0].Code == 30)
                 {
@@ -945,6 +945,7 @@ namespace Welririx.Core.Attachments
                 if (saveAttachment)
                 {
                     attachmentChildTemp.AttachmentID = link.Attachment.AttachmentID;
+                    attachmentChildTemp.AttachmentName = link.Attachment.AttachmentName;
                     attachmentChildTemp.Catalog = attachmentCatalogChildTemp;
                     attachmentChildTemp.ThumbFile = link.Attachment.ThumbFile;
                     attachmentChildTemp.Description = link.Attachment.Description;

@@ -8,7 +8,6 @@ using Welririx.Core;
 using Welririx.Core.Data;
 using Welririx.Core.Business;
 using Welririx.Core.AccessControl;
-using Welririx.Core.Data.Paging;
 
 using Welririx.Core.ConfigurationNew.Derived.DocumentProviders;
 using Welririx.Core.DocumentManagement;
@@ -95,7 +94,7 @@ namespace Welririx.Core.Attachments
                     // they have to be moved to the file location which the EDMS API will use. This location is going to be mostly publicly accessible.
                     // The FileSpecification represent the location where the EDMS API and the application will be able to get this document
                     FileSpecification = this.Attachment.EDMSFilename;
-
+                    oResult = AddInternal();
 
                     if (oResult.IsSuccess)
                     {

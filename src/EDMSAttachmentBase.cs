@@ -3,11 +3,7 @@ using System.CodeDom.Compiler;
 using System.Runtime.Serialization;
 
 using Welririx.Core.Data;
-using Welririx.Core.Collections;
 using Welririx.Core.Business;
-using Welririx.Core.Collections.Generic;
-using Welririx.Core.Cache;
-using Welririx.Core.CompLocker;
 using Welririx.Core.Attributes;
 
 namespace Welririx.Core.Attachments
