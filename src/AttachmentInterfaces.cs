@@ -76,7 +76,7 @@ namespace Welririx.Core.Attachments
 		int Attachment { get; set; }
 	}
 
-	public interface IEDMSAttachmentCollection : IEDMSAttachmentCollectionBase
+	public interface IEDMSAttachmentCollection : IEDMSAttachmentCollectionBase, IEnumerable
 	{
 	}
 }

@@ -11,7 +11,7 @@ namespace Welririx.Incident
 		int IncidentAttachmentKey { set; }
 	}
 
-	public interface IIncidentAttachmentCollection : IIncidentAttachmentCollectionBase
+	public interface IIncidentAttachmentCollection : IIncidentAttachmentCollectionBase, System.Collections.IEnumerable
 	{
 	}
 
