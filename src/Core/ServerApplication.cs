@@ -48,7 +48,8 @@ namespace Welririx.Core
 				DocumentProviderElement element = new DocumentProviderElement();
 				element.Name = (string)provider.Attribute("name");
 				element.Type = (string)provider.Attribute("type");
-				element.AssemblyLocation = Path.Combine(folder, (string)provider.Attribute("assemblyLocation"));
+				string assemblyLocation = (string)provider.Attribute("assemblyLocation");
+				element.AssemblyLocation = assemblyLocation == null ? null : Path.Combine(folder, assemblyLocation);
 				element.ProviderFullClassName = (string)provider.Attribute("providerFullClassName");
 				element.AddFormulaKey = (int?)provider.Attribute("addFormulaKey") ?? 0;
 				element.AddContainerSearchFormulaKey = (int?)provider.Attribute("addContainerSearchFormulaKey") ?? 0;
