@@ -8,16 +8,6 @@ namespace Welririx.Core.Attachments.Tests
 {
 	public class AttachmentTests
 	{
-		private static int Count(System.Collections.IEnumerable items)
-		{
-			int count = 0;
-			foreach (object item in items)
-			{
-				count++;
-			}
-			return count;
-		}
-
 		[Fact]
 		public void AttachmentIsAddedReadChangedAndDeleted()
 		{
@@ -76,7 +66,7 @@ namespace Welririx.Core.Attachments.Tests
 			Assert.True(first.Delete(catalog, first).IsSuccess);
 			Assert.True(second.DeleteAttachment(catalog, second).IsSuccess);
 			Assert.True(third.DeleteAttachment().IsSuccess);
-			Assert.Equal(0, Count(TestHost.New<AttachmentCollection>()));
+			Assert.Equal(0, TestHost.Count(TestHost.New<AttachmentCollection>()));
 		}
 
 		[Theory]
@@ -93,7 +83,7 @@ namespace Welririx.Core.Attachments.Tests
 			Assert.False(result.IsSuccess);
 			Assert.Equal(code, result.Code);
 			Assert.Equal(0, attachment.AttachmentKey);
-			Assert.Equal(0, Count(TestHost.New<AttachmentCollection>()));
+			Assert.Equal(0, TestHost.Count(TestHost.New<AttachmentCollection>()));
 		}
 
 		[Fact]
@@ -109,7 +99,7 @@ namespace Welririx.Core.Attachments.Tests
 			Attachment wrongCatalog = TestHost.NewAttachment(unstored, "A-2");
 			result = wrongCatalog.Add();
 			Assert.Equal(598151981926384L, result.Code);
-			Assert.Equal(0, Count(TestHost.New<AttachmentCollection>()));
+			Assert.Equal(0, TestHost.Count(TestHost.New<AttachmentCollection>()));
 		}
 
 		[Fact]
@@ -151,7 +141,7 @@ namespace Welririx.Core.Attachments.Tests
 			AttachmentCollection byID = TestHost.New<AttachmentCollection>();
 			byID.AttachmentID = "A-1";
 			Assert.Equal("A-1", byID.AttachmentID);
-			Assert.Equal(2, Count(byID));
+			Assert.Equal(2, TestHost.Count(byID));
 		}
 
 		[Fact]

@@ -68,13 +68,7 @@ namespace Welririx.Core.Attachments.Tests
 			TestHost.StoredCatalog("PERMITS");
 			Assert.False(TestHost.NewCatalog("PERMITS").Add().IsSuccess);
 
-			AttachmentsCatalogCollection catalogs = TestHost.New<AttachmentsCatalogCollection>();
-			int count = 0;
-			foreach (AttachmentsCatalog catalog in catalogs)
-			{
-				count++;
-			}
-			Assert.Equal(1, count);
+			Assert.Equal(1, TestHost.Count(TestHost.New<AttachmentsCatalogCollection>()));
 		}
 
 		[Fact]

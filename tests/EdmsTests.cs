@@ -52,12 +52,7 @@ namespace Welririx.Core.Attachments.Tests
 
 		private static int RowCount(Attachment attachment)
 		{
-			int count = 0;
-			foreach (EDMSAttachment row in attachment.EDMSAttachments)
-			{
-				count++;
-			}
-			return count;
+			return TestHost.Count(attachment.EDMSAttachments);
 		}
 
 		private Result AddToEDMS(Attachment attachment)
@@ -176,14 +171,12 @@ namespace Welririx.Core.Attachments.Tests
 			Assert.True(result.IsSuccess, result.ToString());
 			AttachmentCollection stored = TestHost.New<AttachmentCollection>();
 			stored.AttachmentID = "N-1";
-			int count = 0;
+			Assert.Equal(1, TestHost.Count(stored));
 			foreach (Attachment attachment in stored)
 			{
 				Assert.Equal("N-1.pdf", attachment.AttachmentName);
 				Assert.Equal(1, RowCount(attachment));
-				count++;
 			}
-			Assert.Equal(1, count);
 		}
 
 		[Fact]

@@ -59,6 +59,16 @@ namespace Welririx.Core.Attachments.Tests
 			return catalog;
 		}
 
+		public static int Count(System.Collections.IEnumerable items)
+		{
+			int count = 0;
+			foreach (object item in items)
+			{
+				count++;
+			}
+			return count;
+		}
+
 		public static Attachment NewAttachment(IAttachmentsCatalog catalog, string attachmentID)
 		{
 			Attachment attachment = New<Attachment>();

@@ -123,17 +123,7 @@ namespace Welririx.Core.AccessControl
 
 		public static Result GetSchemaTable(out SchemaTable oTable)
 		{
-			oTable = new SchemaTable();
-			oTable.Name = "ACCGRP";
-			oTable.CommonID = "AccessGroup";
-			oTable.Moniker = "Welririx.Core.AccessControl.AccessGroup";
-			SchemaColumn key = new SchemaColumn();
-			key.Name = "ACCGRPKEY";
-			key.DataType = "I";
-			key.Key = "PRIMARY";
-			key.RefTable = "ZEQ_ACCGRP";
-			oTable.Columns.Add(key.Name, key);
-			oTable.PrimaryKeyColl.Add(key.Name);
+			oTable = SchemaTable.Keyed("ACCGRP", "Welririx.Core.AccessControl.AccessGroup", "ACCGRPKEY");
 			return Result.Success;
 		}
 

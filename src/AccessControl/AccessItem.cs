@@ -92,17 +92,7 @@ namespace Welririx.Core.AccessControl
 
 		public static Result GetSchemaTable(out SchemaTable oTable)
 		{
-			oTable = new SchemaTable();
-			oTable.Name = "ACCITEM";
-			oTable.CommonID = "AccessItem";
-			oTable.Moniker = "Welririx.Core.AccessControl.AccessItem";
-			SchemaColumn key = new SchemaColumn();
-			key.Name = "ACCESSID";
-			key.DataType = "I";
-			key.Key = "PRIMARY";
-			key.RefTable = "ZEQ_ACCITEM";
-			oTable.Columns.Add(key.Name, key);
-			oTable.PrimaryKeyColl.Add(key.Name);
+			oTable = SchemaTable.Keyed("ACCITEM", "Welririx.Core.AccessControl.AccessItem", "ACCESSID");
 			return Result.Success;
 		}
 

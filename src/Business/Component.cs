@@ -239,45 +239,27 @@ namespace Welririx.Core.Business
 
 		public virtual Result LoadByKey()
 		{
-			if (IsEmptyValue(UnderlyingDataStore.GetValue(KeyColumn)))
-			{
-				return Result.NoDataFound;
-			}
-			return LoadWhere(new List<string> { KeyColumn });
-		}
-
-		/// <summary>Loads by the key when it is given, else by the ID columns.</summary>
-		public virtual Result Load()
-		{
-			if (!IsEmptyValue(UnderlyingDataStore.GetValue(KeyColumn)))
-			{
-				return LoadByKey();
-			}
-			return LoadWhere(m_IDColumns.ConvertAll(column => column.ColumnName));
-		}
-
-		private Result LoadWhere(List<string> columns)
-		{
-			if (columns.Count == 0)
-			{
-				return Result.NoDataFound;
-			}
-			List<object> values = columns.ConvertAll(column => UnderlyingDataStore.GetValue(column));
+			object key = UnderlyingDataStore.GetValue(KeyColumn);
 			bool found = false;
-			Database.Read("SELECT * FROM " + m_sTableName + WhereClause(columns, 0), values, reader =>
+			if (!IsEmptyValue(key))
 			{
-				if (!found)
+				Database.Read("SELECT * FROM " + m_sTableName + " WHERE " + KeyColumn + " = @p0", new object[] { key }, reader =>
 				{
 					ReadRecord(reader);
 					found = true;
-				}
-			});
+				});
+			}
 			if (!found)
 			{
 				return Result.NoDataFound;
 			}
 			m_Children.Clear();
 			return Result.Success;
+		}
+
+		public virtual Result Load()
+		{
+			return LoadByKey();
 		}
 
 		/// <summary>Takes the values of the current row of a reader into the data store.</summary>
@@ -304,16 +286,6 @@ namespace Welririx.Core.Business
 			data.ClearDirty();
 			IsLoaded = true;
 			IsValid = true;
-		}
-
-		internal static string WhereClause(List<string> columns, int firstParameter)
-		{
-			List<string> conditions = new List<string>();
-			for (int index = 0; index < columns.Count; index++)
-			{
-				conditions.Add(columns[index] + " = @p" + (firstParameter + index));
-			}
-			return conditions.Count == 0 ? "" : " WHERE " + string.Join(" AND ", conditions);
 		}
 
 		#endregion

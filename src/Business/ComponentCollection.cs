@@ -60,11 +60,16 @@ namespace Welririx.Core.Business
 				columns.AddRange(where.Keys);
 				values.AddRange(where.Values);
 			}
-			string sql = "SELECT * FROM " + m_sTableName + WhereClause(columns, 0);
+			List<string> conditions = new List<string>();
+			for (int index = 0; index < columns.Count; index++)
+			{
+				conditions.Add(columns[index] + " = @p" + index);
+			}
 			if (noNullRec)
 			{
-				sql += (columns.Count == 0 ? " WHERE " : " AND ") + KeyColumns[0].ColumnName + " <> 1";
+				conditions.Add(KeyColumns[0].ColumnName + " <> 1");
 			}
+			string sql = "SELECT * FROM " + m_sTableName + (conditions.Count == 0 ? "" : " WHERE " + string.Join(" AND ", conditions));
 			m_Items.Clear();
 			Database.Read(sql + " ORDER BY " + KeyColumns[0].ColumnName, values, reader =>
 			{

@@ -27,6 +27,22 @@ namespace Welririx.Core.Data
 		public Dictionary<string, SchemaColumn> Columns { get; } = new Dictionary<string, SchemaColumn>();
 		public List<string> UniqueConstraintColl { get; } = new List<string>();
 		public List<string> PrimaryKeyColl { get; } = new List<string>();
+
+		/// <summary>The schema of a table that the framework itself keeps: its name, moniker and key column, whose key generator is ZEQ_ and the table's name.</summary>
+		internal static SchemaTable Keyed(string name, string moniker, string keyColumn)
+		{
+			SchemaTable table = new SchemaTable();
+			table.Name = name;
+			table.Moniker = moniker;
+			SchemaColumn key = new SchemaColumn();
+			key.Name = keyColumn;
+			key.DataType = "I";
+			key.Key = "PRIMARY";
+			key.RefTable = "ZEQ_" + name;
+			table.Columns.Add(keyColumn, key);
+			table.PrimaryKeyColl.Add(keyColumn);
+			return table;
+		}
 	}
 
 	/// <summary>

@@ -46,18 +46,7 @@ namespace Welririx.Incident
 
 		public static Result GetSchemaTable(out SchemaTable oTable)
 		{
-			oTable = new SchemaTable();
-			oTable.Name = "INCATTCHMT";
-			oTable.CommonID = "IncidentAttachment";
-			oTable.ProductFamily = "Incident";
-			oTable.Moniker = "Welririx.Incident.IncidentAttachment";
-			SchemaColumn key = new SchemaColumn();
-			key.Name = "INCATTCHMTKEY";
-			key.DataType = "I";
-			key.Key = "PRIMARY";
-			key.RefTable = "ZEQ_INCATTCHMT";
-			oTable.Columns.Add(key.Name, key);
-			oTable.PrimaryKeyColl.Add(key.Name);
+			oTable = SchemaTable.Keyed("INCATTCHMT", "Welririx.Incident.IncidentAttachment", "INCATTCHMTKEY");
 			return Result.Success;
 		}
 
