@@ -92,7 +92,7 @@ namespace Welririx.Core.Business
 		/// <summary>True for the null record, key 1, that stands for "none".</summary>
 		public bool IsNullRec
 		{
-			get { return KeyValue == 1; }
+			get { return 1.Equals(KeyData); }
 		}
 
 		/// <summary>No table of this module carries effective dates, so every record is in effect.</summary>
@@ -106,9 +106,9 @@ namespace Welririx.Core.Business
 			get { return m_KeyColumns[0].ColumnName; }
 		}
 
-		private int KeyValue
+		private object KeyData
 		{
-			get { return (int)UnderlyingDataStore.GetValue(KeyColumn); }
+			get { return UnderlyingDataStore.GetValue(KeyColumn); }
 		}
 
 		#endregion
@@ -234,16 +234,15 @@ namespace Welririx.Core.Business
 
 		protected virtual bool CanAutoLoad(string column)
 		{
-			return !IsLoaded && ComponentStatus == ComponentProcessStatus.None && !IsEmptyValue(UnderlyingDataStore.GetValue(KeyColumn));
+			return !IsLoaded && ComponentStatus == ComponentProcessStatus.None && !IsEmptyValue(KeyData);
 		}
 
 		public virtual Result LoadByKey()
 		{
-			object key = UnderlyingDataStore.GetValue(KeyColumn);
 			bool found = false;
-			if (!IsEmptyValue(key))
+			if (!IsEmptyValue(KeyData))
 			{
-				Database.Read("SELECT * FROM " + m_sTableName + " WHERE " + KeyColumn + " = @p0", new object[] { key }, reader =>
+				Database.Read("SELECT * FROM " + m_sTableName + " WHERE " + KeyColumn + " = @p0", new object[] { KeyData }, reader =>
 				{
 					ReadRecord(reader);
 					found = true;
@@ -345,7 +344,7 @@ namespace Welririx.Core.Business
 		public Result CheckRequiredIDs()
 		{
 			Result result = Result.Success;
-			if (IsEmptyValue(UnderlyingDataStore.GetValue(KeyColumn)))
+			if (IsEmptyValue(KeyData))
 			{
 				foreach (DBRef column in m_IDColumns)
 				{
@@ -361,7 +360,7 @@ namespace Welririx.Core.Business
 
 		public Result CheckInDatabase()
 		{
-			object count = Database.Scalar("SELECT COUNT(*) FROM " + m_sTableName + " WHERE " + KeyColumn + " = @p0", UnderlyingDataStore.GetValue(KeyColumn));
+			object count = Database.Scalar("SELECT COUNT(*) FROM " + m_sTableName + " WHERE " + KeyColumn + " = @p0", KeyData);
 			if (Convert.ToInt64(count) > 0)
 			{
 				return Result.Success;
@@ -459,7 +458,7 @@ namespace Welririx.Core.Business
 				return result;
 			}
 			List<object> values = columns.ConvertAll(column => data.IsNull(column) ? null : data.GetValue(column));
-			values.Add(data.GetValue(KeyColumn));
+			values.Add(KeyData);
 			int rowCount;
 			result = result.Add(Database.Execute("UPDATE " + m_sTableName + " SET "
 				+ string.Join(", ", columns.ConvertAll(column => column + " = @p" + columns.IndexOf(column)))
@@ -478,7 +477,7 @@ namespace Welririx.Core.Business
 		protected Result DeleteInternal()
 		{
 			int rowCount;
-			Result result = Database.Execute("DELETE FROM " + m_sTableName + " WHERE " + KeyColumn + " = @p0", out rowCount, UnderlyingDataStore.GetValue(KeyColumn));
+			Result result = Database.Execute("DELETE FROM " + m_sTableName + " WHERE " + KeyColumn + " = @p0", out rowCount, KeyData);
 			if (result.IsSuccess && rowCount == 0)
 			{
 				result = result.Add(Result.NoDataFound);
