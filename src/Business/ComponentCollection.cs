@@ -71,7 +71,7 @@ namespace Welririx.Core.Business
 			}
 			string sql = "SELECT * FROM " + m_sTableName + (conditions.Count == 0 ? "" : " WHERE " + string.Join(" AND ", conditions));
 			m_Items.Clear();
-			Database.Read(sql + " ORDER BY " + KeyColumns[0].ColumnName, values, reader =>
+			Database.Read(sql + " ORDER BY " + KeyColumns[0].ColumnName, values.ToArray(), reader =>
 			{
 				Component item = (Component)ServerApplication.NewComponent(ChildMoniker, this, UserInfo);
 				item.ReadRecord(reader);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using Microsoft.Data.Sqlite;
 
@@ -90,9 +89,9 @@ namespace Welririx.Core.Data
 			}
 		}
 
-		internal static void Read(string sql, IList<object> values, Action<SqliteDataReader> readRow)
+		internal static void Read(string sql, object[] values, Action<SqliteDataReader> readRow)
 		{
-			using (SqliteCommand command = Command(sql, new List<object>(values).ToArray()))
+			using (SqliteCommand command = Command(sql, values))
 			using (SqliteDataReader reader = command.ExecuteReader())
 			{
 				while (reader.Read())
