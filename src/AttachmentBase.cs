@@ -411,7 +411,7 @@ namespace Welririx.Core.Attachments
 			{
 				componentResult=Catalog.CheckRequiredIDs();
 			}
-			if ((Catalog).IsNullRec || IsNull("ATTCHMTCATKEY") || !componentResult.IsSuccess)
+			if (Catalog == null || (Catalog).IsNullRec || IsNull("ATTCHMTCATKEY") || !componentResult.IsSuccess)
 			{
 				result=result.Add(componentResult);
 				result=result.Add(

@@ -160,7 +160,7 @@ namespace Welririx.Core.Attachments
                 {
                     if (catalog.Provider != "Fileserver Provider")
                     {
-                        myResult = DeleteProviderAttachment(Catalog, attachment);
+                        myResult = DeleteProviderAttachment(catalog, attachment);
                     }
                   
                 }
@@ -185,7 +185,7 @@ namespace Welririx.Core.Attachments
         {
             var result = Result.Success;
 
-            if (Catalog.Provider == null || Catalog.Provider == "EDMS")
+            if (catalog.Provider == null || catalog.Provider == "EDMS")
             {
                 result = new Result(598157287031173, ResultSeverity.Error, "No Attachments Catalog Provider");
                 return result;
@@ -954,6 +954,10 @@ namespace Welririx.Core.Attachments
                         attachmentChildTemp.Description = " ";
                     }
                     result = attachmentChildTemp.Add();
+                    if (!result.IsSuccess)
+                    {
+                        return result;
+                    }
                 }
 
                 result = link.Inquire(true);

@@ -108,9 +108,8 @@ namespace Welririx.Core.Attachments
             }
             catch (Exception e)
             {
-                // An exception here returns without calling RollBackTransaction, so the
-                // transaction opened above is left open.
                 oResult = new Result(-1001, ResultSeverity.Error, e);
+                oResult += RollBackTransaction("AddCatalog");
                 return oResult;
             }
             return oResult;
@@ -160,6 +159,7 @@ namespace Welririx.Core.Attachments
             catch (Exception e)
             {
                 oResult = new Result(-1001, ResultSeverity.Error, e);
+                oResult += RollBackTransaction("UpdateCatalog");
                 return oResult;
             }
             return oResult;
@@ -230,6 +230,7 @@ namespace Welririx.Core.Attachments
             catch (Exception e)
             {
                 result = new Result(-1001, ResultSeverity.Error, e);
+                result += RollBackTransaction("DeleteCatalog");
                 return result;
             }
            
@@ -284,8 +285,9 @@ namespace Welririx.Core.Attachments
         private Result UpdateAttachmentCatalogAccessGroup(int nAccessId, string sNewName)
         {
             Result result = Result.Success;
+            IAccessItem accItem = null;
             try {
-             IAccessItem accItem = (IAccessItem)ServerApplication.NewComponent("Welririx.Core.AccessControl.AccessItem", UserInfo);
+             accItem = (IAccessItem)ServerApplication.NewComponent("Welririx.Core.AccessControl.AccessItem", UserInfo);
 
           if (accItem != null)
           {
@@ -317,6 +319,10 @@ namespace Welririx.Core.Attachments
             }
             catch (Exception e)
             {
+	            if (accItem != null)
+	            {
+	                ((IComponent)accItem).RollBackTransaction("UpdateAccessItem");
+	            }
 	            result = new Result(598157287031171, ResultSeverity.Deferred, e);
             }
             return result;

@@ -25,6 +25,11 @@ namespace Welririx.Core.Attachments
 		/// </summary>
 		private static StringCollection _EDMSCatalogProviderList;
 
+		/// <summary>
+		/// Guards the three lists above: they are built, read and cleared under this lock.
+		/// </summary>
+		private static readonly object _EDMSCacheLock = new object();
+
         #endregion Attributes
 
 		#region Constructors (1)
@@ -50,50 +55,48 @@ namespace Welririx.Core.Attachments
 		// Gets a string collection containing the names of the EDMS catalogs (those that use an EDMS document provider) defined in our system.
 		public StringCollection GetEDMSCatalogNames()
 		{
-			// The null check is outside any lock, so two threads can both rebuild the cache. The
-			// locks are taken on the new objects, which a concurrent ClearEDMSCatalogCache can set
-			// to null.
-			if ( _EDMSproviderList == null )
+			lock (_EDMSCacheLock)
 			{
-				_EDMSproviderList = new StringCollection();
-
-				lock (_EDMSproviderList)
+				if ( _EDMSproviderList == null )
 				{
-					// We need to get the EDMS document provider names from the system.
-					foreach (Welririx.Core.ConfigurationNew.Derived.DocumentProviders.DocumentProviderElement prov in ServerApplication.DocumentProviders.Config.List.DocumentProviders)
+					_EDMSproviderList = new StringCollection();
+
+					lock (_EDMSproviderList)
 					{
-						if (prov.Type == "EDMS")
+						// We need to get the EDMS document provider names from the system.
+						foreach (Welririx.Core.ConfigurationNew.Derived.DocumentProviders.DocumentProviderElement prov in ServerApplication.DocumentProviders.Config.List.DocumentProviders)
 						{
-							_EDMSproviderList.Add(prov.Name);
+							if (prov.Type == "EDMS")
+							{
+								_EDMSproviderList.Add(prov.Name);
+							}
 						}
 					}
-				}
 
-				_EDMSCatalogList = new StringCollection();
-				_EDMSCatalogProviderList = new StringCollection();
-				lock (_EDMSCatalogList)
-				{
-					lock (_EDMSCatalogProviderList)
+					_EDMSCatalogList = new StringCollection();
+					_EDMSCatalogProviderList = new StringCollection();
+					lock (_EDMSCatalogList)
 					{
-						// Then we need to check the catalogs and see which ones use the EDMS provider.
-						if ( _EDMSproviderList != null && _EDMSproviderList.Count > 0 )
+						lock (_EDMSCatalogProviderList)
 						{
-							Result result = Result.Success;
-							AttachmentsCatalogCollection tmpAttCatCol = (AttachmentsCatalogCollection)ServerApplication.NewComponent("Welririx.Core.Attachments.AttachmentsCatalogCollection", this.UserInfo);
-							if (tmpAttCatCol != null)
+							// Then we need to check the catalogs and see which ones use the EDMS provider.
+							if ( _EDMSproviderList != null && _EDMSproviderList.Count > 0 )
 							{
-								result = tmpAttCatCol.Load();
-								if (result.IsSuccess)
+								Result result = Result.Success;
+								AttachmentsCatalogCollection tmpAttCatCol = (AttachmentsCatalogCollection)ServerApplication.NewComponent("Welririx.Core.Attachments.AttachmentsCatalogCollection", this.UserInfo);
+								if (tmpAttCatCol != null)
 								{
-									foreach (AttachmentsCatalog tmpAttCat in tmpAttCatCol)
+									result = tmpAttCatCol.Load();
+									if (result.IsSuccess)
 									{
-										// Any catalog whose provider is not "Fileserver Provider"
-										// is listed, including one whose provider is empty. The
-										// list of EDMS provider names is not consulted here.
-										if(tmpAttCat.Provider != "Fileserver Provider")
+										foreach (AttachmentsCatalog tmpAttCat in tmpAttCatCol)
 										{
-											_EDMSCatalogList.Add(tmpAttCat.CatalogID);
-											_EDMSCatalogProviderList.Add(tmpAttCat.Provider);
+											// Only a catalog whose provider is one of the EDMS providers is listed.
+											if(_EDMSproviderList.Contains(tmpAttCat.Provider))
+											{
+												_EDMSCatalogList.Add(tmpAttCat.CatalogID);
+												_EDMSCatalogProviderList.Add(tmpAttCat.Provider);
+											}
 										}
 									}
 								}
@@ -101,53 +104,59 @@ namespace Welririx.Core.Attachments
 						}
 					}
 				}
-			}
 
-			return _EDMSCatalogList;
+				return _EDMSCatalogList;
+			}
 		}
 
 		// Gets a string collection containing the names of the EDMS document providers defined in our system.
 		public StringCollection GetEDMSProviderNames()
 		{
-			// If we don't have the list of EDMS providers, get it.
-			if ( _EDMSproviderList == null )
+			lock (_EDMSCacheLock)
 			{
-				// This builds all three lists, not only the provider list.
-				GetEDMSCatalogNames();
+				// If we don't have the list of EDMS providers, get it.
+				if ( _EDMSproviderList == null )
+				{
+					// This builds all three lists, not only the provider list.
+					GetEDMSCatalogNames();
+				}
+				return _EDMSproviderList;
 			}
-			return _EDMSproviderList;
 		}
 
 		// Gets a string collection containing the names of the EDMS document providers defined in our system that the user can actually view.
 		public StringCollection GetUserViewableEDMSProviderNames()
 		{
 			StringCollection retProviderList = new StringCollection();
-			if (GetEDMSCatalogNames().Count > 0)
+			lock (_EDMSCacheLock)
 			{
-				// The loop is bounded by the catalog count and reads both parallel lists by the
-				// same index. If the cache is cleared mid-loop, the provider list can be null.
-				for(int i = 0; i < GetEDMSCatalogNames().Count; i++)
+				if (GetEDMSCatalogNames().Count > 0)
 				{
-					bool foundItem = false;
-					foreach(string s in retProviderList)
+					// The loop is bounded by the catalog count and reads both parallel lists by the
+					// same index.
+					for(int i = 0; i < GetEDMSCatalogNames().Count; i++)
 					{
-						if( s == _EDMSCatalogProviderList[i])
+						bool foundItem = false;
+						foreach(string s in retProviderList)
 						{
-							foundItem = true;
-							break;
+							if( s == _EDMSCatalogProviderList[i])
+							{
+								foundItem = true;
+								break;
+							}
 						}
-					}
 
-					// Each provider is added at most once. It is checked through the first catalog
-					// found for it, then against later catalogs of the same provider while it is
-					// still missing.
-					if(!foundItem)
-					{
-						string catName = _EDMSCatalogList[i];
-						bool haveAccess = UserInfo.HaveAccRight("Resource/Attachments Catalog/" + catName + "/View Attachment", "Resource/Attachments Catalog/" + catName + "/View Attachment");
-						if (haveAccess)
+						// Each provider is added at most once. It is checked through the first catalog
+						// found for it, then against later catalogs of the same provider while it is
+						// still missing.
+						if(!foundItem)
 						{
-							retProviderList.Add(_EDMSCatalogProviderList[i]);
+							string catName = _EDMSCatalogList[i];
+							bool haveAccess = UserInfo.HaveAccRight("Resource/Attachments Catalog/" + catName + "/View Attachment", "Resource/Attachments Catalog/" + catName + "/View Attachment");
+							if (haveAccess)
+							{
+								retProviderList.Add(_EDMSCatalogProviderList[i]);
+							}
 						}
 					}
 				}
@@ -160,21 +169,21 @@ namespace Welririx.Core.Attachments
 		{
 			if ( _EDMSproviderList != null )
 			{
-				lock (_EDMSproviderList)
+				lock (_EDMSCacheLock)
 				{
 					_EDMSproviderList = null;
 				}
 			}
 			if ( _EDMSCatalogList != null )
 			{
-				lock (_EDMSCatalogList)
+				lock (_EDMSCacheLock)
 				{
 					_EDMSCatalogList = null;
 				}
 			}
 			if ( _EDMSCatalogProviderList != null )
 			{
-				lock (_EDMSCatalogProviderList)
+				lock (_EDMSCacheLock)
 				{
 					_EDMSCatalogProviderList = null;
 				}

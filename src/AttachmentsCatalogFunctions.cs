@@ -93,9 +93,12 @@ namespace Welririx.Core.Attachments
 					// Get the list of attachment catalog objects.
 
 					AttachmentsCatalogCollection AttachmentCatalogs = (AttachmentsCatalogCollection)ServerApplication.NewComponent("Welririx.Core.Attachments.AttachmentsCatalogCollection", UserInfo);
-					// The Load result is not checked; if it fails, the catalog loop simply sees no
-					// catalogs.
-					AttachmentCatalogs.Load();
+					// A failed load is returned and nothing is cached; no catalogs at all is no failure.
+					Result loadResult = AttachmentCatalogs.Load();
+					if (!loadResult.IsSuccess)
+					{
+						return loadResult;
+					}
 
 					// Figure out which ones are EDMS providers and how many catalogs actually use those providers.
 					foreach (AttachmentsCatalog AttachmentCatalog in AttachmentCatalogs)

@@ -326,7 +326,7 @@ namespace Welririx.Core.Attachments
             }
 
             // Child association
-            if (this.Attachment.IsNullRec || IsNull("ATTCHMTKEY") || !oResult2.IsSuccess)
+            if (this.Attachment == null || this.Attachment.IsNullRec || IsNull("ATTCHMTKEY") || !oResult2.IsSuccess)
             {
                 oResult = oResult.Add(oResult2);
                 oResult = oResult.Add(new Result(598154071767801L, ResultSeverity.Error, 

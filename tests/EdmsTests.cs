@@ -180,6 +180,17 @@ namespace Welririx.Core.Attachments.Tests
 		}
 
 		[Fact]
+		public void ALinkCollectionReportsANewAttachmentThatFails()
+		{
+			AttachmentsCatalog permits = Start();
+			AttachmentLinkCollection links = (AttachmentLinkCollection)TestHost.StoredAttachment(permits, "A-1").EDMSAttachments;
+			Attachment withoutThumb = Prepare(TestHost.NewAttachment(permits, "N-1"));
+			withoutThumb.ThumbFile = null;
+			((AttachmentLink)((IAttachmentLinkCollection)links).Link).Attachment = withoutThumb;
+			Assert.Equal(598151981926383L, links.Add().Code);
+		}
+
+		[Fact]
 		public void ALinkCollectionOfTheNullRecordHasNoData()
 		{
 			Start();
