@@ -192,7 +192,7 @@ namespace Welririx.Core.Attachments
 				}
 
 				result = GetChild("Welririx.Core.Attachments.AttachmentsCatalog", "Catalog", ref childComponent, true);
-				if (result[0].Code == 30) //RESULT_ACCESSKEYMISSING = DBR30
+				if (result[0].Code == RESULT_ACCESSKEYMISSING)
 				{
 					((IAttachmentsCatalogBase)childComponent).AttachmentsCatalogKey = _attachmentBaseData.ATTCHMTCATKEY;
 				}
@@ -294,7 +294,7 @@ namespace Welririx.Core.Attachments
 	
 				IComponent childComponent;
 				Result result = GetChild("Welririx.Core.Attachments.EDMSAttachmentCollection", "EDMSAttachments", out childComponent);
-				if ( result[0].Code == 30 ) //RESULT_ACCESSKEYMISSING = DBR30
+				if ( result[0].Code == RESULT_ACCESSKEYMISSING )
 				{
 					//Add a reference from this parent to the child collection keys
 
@@ -312,7 +312,7 @@ namespace Welririx.Core.Attachments
 	
 				IComponent childComponent;
 				Result result = GetChild("Welririx.Incident.IncidentAttachmentCollection", "IncidentAttachments", out childComponent);
-				if ( result[0].Code == 30 ) //RESULT_ACCESSKEYMISSING = DBR30
+				if ( result[0].Code == RESULT_ACCESSKEYMISSING )
 				{
 					//Add a reference from this parent to the child collection keys
 
@@ -389,21 +389,21 @@ namespace Welririx.Core.Attachments
 			if (IsNull("ATTCHMTID"))
 			{
 				result=result.Add(
-					new Result((long)598151981926378L, ResultSeverity.Error, 
+					new Result(AttachmentErrors.NOAttachmentID, ResultSeverity.Error, 
 					LoadLocalString("Component_ErrorRequired", "AttachmentID","Attachment")));
 			}
 
 			if (IsNull("ATTCHMTKEY") && ComponentStatus != ComponentProcessStatus.Adding)
 			{
 				result=result.Add(
-					new Result((long)598151981926379L, ResultSeverity.Error, 
+					new Result(AttachmentErrors.NOAttachmentKey, ResultSeverity.Error, 
 					LoadLocalString("Component_ErrorRequired", "AttachmentKey","Attachment")));
 			}
 
 			if (IsNull("ATTCHMTNAME"))
 			{
 				result=result.Add(
-					new Result((long)598151981926380L, ResultSeverity.Error, 
+					new Result(AttachmentErrors.NOAttachmentName, ResultSeverity.Error, 
 					LoadLocalString("Component_ErrorRequired", "AttachmentName","Attachment")));
 			}
 
@@ -415,21 +415,21 @@ namespace Welririx.Core.Attachments
 			{
 				result=result.Add(componentResult);
 				result=result.Add(
-					new Result((long)598151981926381L, ResultSeverity.Error, 
+					new Result(AttachmentErrors.NOCatalog, ResultSeverity.Error, 
 					LoadLocalString("Component_ErrorRequired", "Catalog","Attachment")));
 			}
 
 			if (IsNull("ATTCHMTDESC"))
 			{
 				result=result.Add(
-					new Result((long)598151981926382L, ResultSeverity.Error, 
+					new Result(AttachmentErrors.NODescription, ResultSeverity.Error, 
 					LoadLocalString("Component_ErrorRequired", "Description","Attachment")));
 			}
 
 			if (IsNull("THUMBFILE"))
 			{
 				result=result.Add(
-					new Result((long)598151981926383L, ResultSeverity.Error, 
+					new Result(AttachmentErrors.NOThumbFile, ResultSeverity.Error, 
 					LoadLocalString("Component_ErrorRequired", "ThumbFile","Attachment")));
 			}
 
@@ -448,7 +448,7 @@ namespace Welririx.Core.Attachments
                 componentResult = Catalog.CheckInDatabase();
                 if (!componentResult.IsSuccess)
                 {
-                    result = result.Add(new Result((long)598151981926384L, ResultSeverity.Error, 
+                    result = result.Add(new Result(AttachmentErrors.INVALIDCatalog, ResultSeverity.Error, 
                         LoadLocalString("Component_ErrorInvalidRecord", "Catalog")));
                     result = result.Add(componentResult);
                 }
@@ -774,7 +774,7 @@ namespace Welririx.Core.Attachments
 					else
 					{
 						result = new Result(
-							28011L, 
+							RESULT_INVALIDVALUE, 
 							ResultSeverity.Warning, 
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
@@ -804,7 +804,7 @@ namespace Welririx.Core.Attachments
 					else
 					{
 						result = new Result(
-							28011L, 
+							RESULT_INVALIDVALUE, 
 							ResultSeverity.Warning, 
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
 					}
@@ -839,7 +839,7 @@ namespace Welririx.Core.Attachments
 					else
 					{
 						result = new Result(
-							28011L, 
+							RESULT_INVALIDVALUE, 
 							ResultSeverity.Warning, 
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 					}
@@ -869,7 +869,7 @@ namespace Welririx.Core.Attachments
 					else
 					{
 						result = new Result(
-							28011L, 
+							RESULT_INVALIDVALUE, 
 							ResultSeverity.Warning, 
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
@@ -904,7 +904,7 @@ namespace Welririx.Core.Attachments
 					else
 					{
 						result = new Result(
-							28011L, 
+							RESULT_INVALIDVALUE, 
 							ResultSeverity.Warning, 
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
@@ -933,7 +933,7 @@ namespace Welririx.Core.Attachments
 					else
 					{
 						result = new Result(
-							28011L, 
+							RESULT_INVALIDVALUE, 
 							ResultSeverity.Warning, 
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 					}
@@ -968,7 +968,7 @@ namespace Welririx.Core.Attachments
 					else
 					{
 						result = new Result(
-							28011L, 
+							RESULT_INVALIDVALUE, 
 							ResultSeverity.Warning, 
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
@@ -998,7 +998,7 @@ namespace Welririx.Core.Attachments
 					else
 					{
 						result = new Result(
-							28011L, 
+							RESULT_INVALIDVALUE, 
 							ResultSeverity.Warning, 
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
@@ -1028,7 +1028,7 @@ namespace Welririx.Core.Attachments
 					else
 					{
 						result = new Result(
-							28011L, 
+							RESULT_INVALIDVALUE, 
 							ResultSeverity.Warning, 
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
 					}
@@ -1058,7 +1058,7 @@ namespace Welririx.Core.Attachments
 					else
 					{
 						result = new Result(
-							28011L, 
+							RESULT_INVALIDVALUE, 
 							ResultSeverity.Warning, 
 							LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}

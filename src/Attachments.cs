@@ -187,7 +187,7 @@ namespace Welririx.Core.Attachments
 
             if (catalog.Provider == null || catalog.Provider == "EDMS")
             {
-                result = new Result(598157287031173, ResultSeverity.Error, "No Attachments Catalog Provider");
+                result = new Result(AttachmentsCatalogErrors.NOProvider, ResultSeverity.Error, "No Attachments Catalog Provider");
                 return result;
             }
 
@@ -586,7 +586,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						myResult = new Result(28011, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new Object[] { name, "System.Int32", Convert.ToString(value) }));
+						myResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new Object[] { name, "System.Int32", Convert.ToString(value) }));
 					}
 
 					break;
@@ -624,7 +624,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						myResult = new Result(28011, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new Object[] { name, "System.Int32", Convert.ToString(value) }));
+						myResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, base.LoadLocalString("Component_ErrorInvalidValue", new Object[] { name, "System.Int32", Convert.ToString(value) }));
 					}
 
 					break;
@@ -735,7 +735,7 @@ namespace Welririx.Core.Attachments
                     result = GetChild("Welririx.Core.Attachments.Attachment", "Attachment", ref reference, true);
                 }
 
-                if (result[0].Code == 30)
+                if (result[0].Code == RESULT_ACCESSKEYMISSING)
                 {
                     (reference as IAttachment).PrimaryKey = (int)GetDataValue("ATTCHMTKEY");
                 }
@@ -886,7 +886,7 @@ namespace Welririx.Core.Attachments
                 IComponent reference;
                 Result result = GetChild(ChildMoniker, "AttachmentLink", out reference);
 
-                if (result[0].Code == 30)
+                if (result[0].Code == RESULT_ACCESSKEYMISSING)
                 {
                     (reference as IAttachmentLink).Attachment.AttachmentKey = (int)GetDataValue("ATTCHMTKEY");
                 }

@@ -273,7 +273,7 @@ namespace Welririx.Core.Attachments
             {
                 // Failures are reported as Deferred rather than Error, so the caller's IsSuccess
                 // checks decide whether this aborts the surrounding transaction.
-                result = new Result(598157287031171, ResultSeverity.Deferred, e);
+                result = new Result(AttachmentsCatalogErrors.NOAttachmentsCatalogKey, ResultSeverity.Deferred, e);
             }
             return result;
         }
@@ -323,7 +323,7 @@ namespace Welririx.Core.Attachments
 	            {
 	                ((IComponent)accItem).RollBackTransaction("UpdateAccessItem");
 	            }
-	            result = new Result(598157287031171, ResultSeverity.Deferred, e);
+	            result = new Result(AttachmentsCatalogErrors.NOAttachmentsCatalogKey, ResultSeverity.Deferred, e);
             }
             return result;
         }
@@ -355,14 +355,14 @@ namespace Welririx.Core.Attachments
             {
                 result += UpdateAttachmentCatalogAccessGroup(accessId, this.CatalogID);
             }
-            else if (lookupResult.Code == 2934001)
+            else if (lookupResult.Code == AccessGroup.RESULT_PATHNOTFOUND)
             {
                 result += AddAttachmentCatalogAccessGroup(m_AttachmentCatParentGroupKey, m_AttachmentCatAccessGroupKey, this.CatalogID);
             }
             }
             catch (Exception e)
             {
-	            result = new Result(598157287031171, ResultSeverity.Deferred, e);
+	            result = new Result(AttachmentsCatalogErrors.NOAttachmentsCatalogKey, ResultSeverity.Deferred, e);
             }
             return result;
         }

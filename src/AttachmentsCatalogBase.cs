@@ -184,7 +184,7 @@ namespace Welririx.Core.Attachments
 				IComponent result;
 				Result tempResult = this.GetChild("Welririx.Core.Attachments.AttachmentCollection", "ATTCHMT", out result);
 
-				if ((tempResult[0].Code) == (30))
+				if (tempResult[0].Code == RESULT_ACCESSKEYMISSING)
 					((IAttachmentCollectionBase)((IAttachmentCollection)result)).Catalog = this._attachmentsCatalogBaseData.ATTCHMTCATKEY;
 				return (IAttachmentCollection)result;
 			}
@@ -652,11 +652,11 @@ namespace Welririx.Core.Attachments
 			result = base.CheckAllRequired();
 				   
 			if(this.IsNull("ATTCHMTCATKEY") && this.ComponentStatus != ComponentProcessStatus.Creating)
-				result = result.Add(new Result(598157287031171, ResultSeverity.Error, this.LoadLocalString("Component_ErrorRequired","AttachmentsCatalogKey","AttachmentsCatalog")));
+				result = result.Add(new Result(AttachmentsCatalogErrors.NOAttachmentsCatalogKey, ResultSeverity.Error, this.LoadLocalString("Component_ErrorRequired","AttachmentsCatalogKey","AttachmentsCatalog")));
 			if(this.IsNull("CATID"))
-				result = result.Add(new Result(598157287031172, ResultSeverity.Error, this.LoadLocalString("Component_ErrorRequired","CatalogID","AttachmentsCatalog")));
+				result = result.Add(new Result(AttachmentsCatalogErrors.NOCatalogID, ResultSeverity.Error, this.LoadLocalString("Component_ErrorRequired","CatalogID","AttachmentsCatalog")));
 			if(this.IsNull("PROVIDER"))
-				result = result.Add(new Result(598157287031173, ResultSeverity.Error, this.LoadLocalString("Component_ErrorRequired","Provider","AttachmentsCatalog")));
+				result = result.Add(new Result(AttachmentsCatalogErrors.NOProvider, ResultSeverity.Error, this.LoadLocalString("Component_ErrorRequired","Provider","AttachmentsCatalog")));
 					return result;
 		}
 
@@ -1052,7 +1052,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
 					break;
 				case "ADDDTTM":
@@ -1079,7 +1079,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
 					}
 					break;
 				case "ATTCHMTCATKEY":
@@ -1105,7 +1105,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 					}
 					break;
 				case "CATDESC":
@@ -1132,7 +1132,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
 					break;
 				case "CATID":
@@ -1165,7 +1165,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
 					break;
 				case "CATPATH":
@@ -1192,7 +1192,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
 					break;
 				case "DSKVOLLABL":
@@ -1219,7 +1219,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
 					break;
 				case "ENSUREUNIQUEFILENAMEFLAG":
@@ -1246,7 +1246,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
 					break;
 				case "MODBY":
@@ -1273,7 +1273,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
 					break;
 				case "MODDTTM":
@@ -1300,7 +1300,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", Convert.ToString(value)));
 					}
 					break;
 				case "PHYSPATH":
@@ -1327,7 +1327,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
 					break;
 				case "PROVIDER":
@@ -1354,7 +1354,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
 					break;
 				case "THUMBPATH":
@@ -1381,7 +1381,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
 					break;
 				case "USEASATTACHMENT":
@@ -1408,7 +1408,7 @@ namespace Welririx.Core.Attachments
 					}
 					else
 					{
-						result = new Result(28011, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
+						result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, this.LoadLocalString("Component_ErrorInvalidValue", name, "System.String", Convert.ToString(value)));
 					}
 					break;
 				default:

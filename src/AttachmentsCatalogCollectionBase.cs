@@ -199,7 +199,7 @@ namespace Welririx.Core.Attachments
                     }
                     else
                     {
-                        result = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new String[3] { name, "System.Int32", Convert.ToString(value) }));
+                        result = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", new String[3] { name, "System.Int32", Convert.ToString(value) }));
                     }
                     break;
                 default:

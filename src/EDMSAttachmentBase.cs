@@ -52,7 +52,7 @@ namespace Welririx.Core.Attachments
                 }
 
                 oResult = GetChild("Welririx.Core.Attachments.Attachment", "Attachment", ref oComp, true);
-                if (oResult[0].Code == 30)
+                if (oResult[0].Code == RESULT_ACCESSKEYMISSING)
                 {
                     ((IAttachmentBase)((IAttachment)oComp)).AttachmentKey = _eDMSAttachmentBaseData.ATTCHMTKEY;
                 }
@@ -329,14 +329,14 @@ namespace Welririx.Core.Attachments
             if (this.Attachment == null || this.Attachment.IsNullRec || IsNull("ATTCHMTKEY") || !oResult2.IsSuccess)
             {
                 oResult = oResult.Add(oResult2);
-                oResult = oResult.Add(new Result(598154071767801L, ResultSeverity.Error, 
+                oResult = oResult.Add(new Result(EDMSAttachmentErrors.NOAttachment, ResultSeverity.Error, 
                     LoadLocalString("Component_ErrorRequired", "Attachment", "EDMSAttachment")));
             }
 
             // Check Key fields
             if (this.IsNull("EDMSATTCHMTKEY") && this.ComponentStatus != ComponentProcessStatus.New)
             {
-                oResult = oResult.Add(new Result(598154071767802L, ResultSeverity.Error, 
+                oResult = oResult.Add(new Result(EDMSAttachmentErrors.NOEDMSAttachmentKey, ResultSeverity.Error, 
                     LoadLocalString("Component_ErrorRequired", "EDMSAttachmentKey", "EDMSAttachment")));
             }
 
@@ -358,7 +358,7 @@ namespace Welririx.Core.Attachments
                 oTempResult = this.Attachment.CheckInDatabase();
                 if (!oTempResult.IsSuccess)
                 {
-                    oResult = oResult.Add(new Result(598154071767803L, ResultSeverity.Error, 
+                    oResult = oResult.Add(new Result(EDMSAttachmentErrors.INVALIDAttachment, ResultSeverity.Error, 
                         LoadLocalString("Component_ErrorInvalidRecord", "Attachment")));
                     oResult = oResult.Add(oTempResult);
                 }
@@ -696,7 +696,7 @@ namespace Welririx.Core.Attachments
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Error, 
+                        oResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, 
                             LoadLocalString("Component_ErrorInvalidValue", name, "System.String", 
                             Convert.ToString(value)));
                     }
@@ -723,7 +723,7 @@ namespace Welririx.Core.Attachments
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Error, 
+                        oResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, 
                             LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", 
                             Convert.ToString(value)));
                     }
@@ -750,7 +750,7 @@ namespace Welririx.Core.Attachments
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Error, 
+                        oResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, 
                             LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", 
                             Convert.ToString(value)));
                     }
@@ -777,7 +777,7 @@ namespace Welririx.Core.Attachments
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Error, 
+                        oResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, 
                             LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", 
                             Convert.ToString(value)));
                     }
@@ -804,7 +804,7 @@ namespace Welririx.Core.Attachments
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Error, 
+                        oResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, 
                             LoadLocalString("Component_ErrorInvalidValue", name, "System.String", 
                             Convert.ToString(value)));
                     }
@@ -831,7 +831,7 @@ namespace Welririx.Core.Attachments
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Error, 
+                        oResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, 
                             LoadLocalString("Component_ErrorInvalidValue", name, "System.String", 
                             Convert.ToString(value)));
                     }
@@ -859,7 +859,7 @@ namespace Welririx.Core.Attachments
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Error, 
+                        oResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, 
                             LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", 
                             Convert.ToString(value)));
                     }
@@ -886,7 +886,7 @@ namespace Welririx.Core.Attachments
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Error, 
+                        oResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, 
                             LoadLocalString("Component_ErrorInvalidValue", name, "System.String", 
                             Convert.ToString(value)));
                     }
@@ -913,7 +913,7 @@ namespace Welririx.Core.Attachments
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Error, 
+                        oResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, 
                             LoadLocalString("Component_ErrorInvalidValue", name, "System.String", 
                             Convert.ToString(value)));
                     }
@@ -940,7 +940,7 @@ namespace Welririx.Core.Attachments
                     }
                     else
                     {
-                        oResult = new Result(28011L, ResultSeverity.Error, 
+                        oResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, 
                             LoadLocalString("Component_ErrorInvalidValue", name, "System.DateTime", 
                             Convert.ToString(value)));
                     }

@@ -275,7 +275,7 @@ namespace Welririx.Core.Attachments
 	                    }
 	                    else
 	                    {
-	                        oResult = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+	                        oResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 	                    }
 	                    break;
 
@@ -303,7 +303,7 @@ namespace Welririx.Core.Attachments
 	                    }
 	                    else
 	                    {
-	                        oResult = new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
+	                        oResult = new Result(RESULT_INVALIDVALUE, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, "System.Int32", Convert.ToString(value)));
 	                    }
 	                    break;
 

@@ -70,10 +70,10 @@ namespace Welririx.Core.Attachments.Tests
 		}
 
 		[Theory]
-		[InlineData("ATTCHMTID", 598151981926378L)]
-		[InlineData("ATTCHMTNAME", 598151981926380L)]
-		[InlineData("ATTCHMTDESC", 598151981926382L)]
-		[InlineData("THUMBFILE", 598151981926383L)]
+		[InlineData("ATTCHMTID", AttachmentErrors.NOAttachmentID)]
+		[InlineData("ATTCHMTNAME", AttachmentErrors.NOAttachmentName)]
+		[InlineData("ATTCHMTDESC", AttachmentErrors.NODescription)]
+		[InlineData("THUMBFILE", AttachmentErrors.NOThumbFile)]
 		public void AddWithoutARequiredValueStoresNothing(string column, long code)
 		{
 			TestHost.Start();
@@ -92,13 +92,13 @@ namespace Welririx.Core.Attachments.Tests
 			TestHost.Start();
 			Attachment noCatalog = TestHost.NewAttachment(null, "A-1");
 			Result result = noCatalog.Add();
-			Assert.Equal(598151981926381L, result.Code);
+			Assert.Equal(AttachmentErrors.NOCatalog, result.Code);
 
 			AttachmentsCatalog unstored = TestHost.New<AttachmentsCatalog>();
 			unstored.AttachmentsCatalogKey = 999;
 			Attachment wrongCatalog = TestHost.NewAttachment(unstored, "A-2");
 			result = wrongCatalog.Add();
-			Assert.Equal(598151981926384L, result.Code);
+			Assert.Equal(AttachmentErrors.INVALIDCatalog, result.Code);
 			Assert.Equal(0, TestHost.Count(TestHost.New<AttachmentCollection>()));
 		}
 
@@ -108,7 +108,7 @@ namespace Welririx.Core.Attachments.Tests
 			TestHost.Start();
 			AttachmentsCatalog edms = TestHost.StoredCatalog("SCANS", "EDMS");
 			Result result = TestHost.StoredAttachment(edms, "A-1").Delete();
-			Assert.Equal(598157287031173, result.Code);
+			Assert.Equal(AttachmentsCatalogErrors.NOProvider, result.Code);
 			Assert.Equal("No Attachments Catalog Provider", result.Description);
 			Attachment other = TestHost.StoredAttachment(edms, "A-2");
 			Assert.Equal("No Attachments Catalog Provider", other.Delete(edms, other).Description);

@@ -58,11 +58,11 @@ namespace Welririx.Core.Attachments.Tests
 			AttachmentsCatalog noID = TestHost.NewCatalog(null);
 			Result result = noID.Add();
 			Assert.False(result.IsSuccess);
-			Assert.Equal(598157287031172, result.Code);
+			Assert.Equal(AttachmentsCatalogErrors.NOCatalogID, result.Code);
 
 			AttachmentsCatalog noProvider = TestHost.NewCatalog("PERMITS", null);
 			result = noProvider.Add();
-			Assert.Equal(598157287031173, result.Code);
+			Assert.Equal(AttachmentsCatalogErrors.NOProvider, result.Code);
 			Assert.Equal(0, noProvider.AttachmentsCatalogKey);
 
 			TestHost.StoredCatalog("PERMITS");

@@ -187,7 +187,7 @@ namespace Welririx.Core.Attachments.Tests
 			Attachment withoutThumb = Prepare(TestHost.NewAttachment(permits, "N-1"));
 			withoutThumb.ThumbFile = null;
 			((AttachmentLink)((IAttachmentLinkCollection)links).Link).Attachment = withoutThumb;
-			Assert.Equal(598151981926383L, links.Add().Code);
+			Assert.Equal(AttachmentErrors.NOThumbFile, links.Add().Code);
 		}
 
 		[Fact]

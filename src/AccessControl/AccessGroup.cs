@@ -38,7 +38,7 @@ namespace Welririx.Core.AccessControl
 			{
 				IComponent parentGroup = null;
 				Result result = GetChild("Welririx.Core.AccessControl.AccessGroup", "AccessGroupParent", ref parentGroup, true);
-				if (result[0].Code == 30)
+				if (result[0].Code == RESULT_ACCESSKEYMISSING)
 				{
 					((IAccessGroup)parentGroup).AccessGroupKey = (int)GetDataValue("PARENTKEY");
 				}

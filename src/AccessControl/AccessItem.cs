@@ -41,7 +41,7 @@ namespace Welririx.Core.AccessControl
 			{
 				IComponent group = null;
 				Result result = GetChild("Welririx.Core.AccessControl.AccessGroup", "AccessGroup", ref group, true);
-				if (result[0].Code == 30)
+				if (result[0].Code == RESULT_ACCESSKEYMISSING)
 				{
 					((IAccessGroup)group).AccessGroupKey = AccessGroupKey;
 				}

@@ -18,9 +18,9 @@ namespace Welririx.Core.Business
 	{
 		#region Result codes
 
-		private const long RESULT_ACCESSKEYMISSING = 30;
+		protected const long RESULT_ACCESSKEYMISSING = 30;
 		private const long RESULT_REQUIREDIDMISSING = 28010;
-		private const long RESULT_INVALIDVALUE = 28011;
+		protected const long RESULT_INVALIDVALUE = 28011;
 		private const long RESULT_NOTINDATABASE = 28012;
 
 		#endregion

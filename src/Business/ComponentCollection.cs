@@ -94,7 +94,7 @@ namespace Welririx.Core.Business
 		protected override Result GetChild(string moniker, string name, ref IComponent child, bool create)
 		{
 			Result result = base.GetChild(moniker, name, ref child, create);
-			if (result[0].Code == 30)
+			if (result[0].Code == RESULT_ACCESSKEYMISSING)
 			{
 				if (!IsLoaded)
 				{
