@@ -216,7 +216,7 @@ namespace Welririx.Core.Attachments
 				}
 
 				bool propertyChanged = false;
-				if ((value == null && _attachmentBaseData.ATTCHMTCATKEY != NullDefault.IntDefault) || (value != null && _attachmentBaseData.ATTCHMTCATKEY != ((IAttachmentsCatalogBase)value).AttachmentsCatalogKey))
+				if ((value == null && _attachmentBaseData.ATTCHMTCATKEY != NullDefault.IntDefault) || (value != null && _attachmentBaseData.ATTCHMTCATKEY != value.AttachmentsCatalogKey))
 				{
 					_attachmentBaseData.SetDirty("ATTCHMTCATKEY");
 
@@ -228,7 +228,7 @@ namespace Welririx.Core.Attachments
 					}
 				}
 
-				if ((value == null) || (((IAttachmentsCatalogBase)value).AttachmentsCatalogKey == 0))
+				if ((value == null) || (value.AttachmentsCatalogKey == 0))
 				{
 					RemoveChild("Welririx.Core.Attachments.AttachmentsCatalog","Catalog");
 					_attachmentBaseData.ATTCHMTCATKEY = 1;
@@ -236,7 +236,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					SetChild("Welririx.Core.Attachments.AttachmentsCatalog","Catalog", value);
-					_attachmentBaseData.ATTCHMTCATKEY = ((IAttachmentsCatalogBase)value).AttachmentsCatalogKey;
+					_attachmentBaseData.ATTCHMTCATKEY = value.AttachmentsCatalogKey;
 				}
 
 				//AllowNull is True for extended name properties
@@ -411,7 +411,7 @@ namespace Welririx.Core.Attachments
 			{
 				componentResult=Catalog.CheckRequiredIDs();
 			}
-			if (Catalog == null || (Catalog).IsNullRec || IsNull("ATTCHMTCATKEY") || !componentResult.IsSuccess)
+			if (Catalog == null || Catalog.IsNullRec || IsNull("ATTCHMTCATKEY") || !componentResult.IsSuccess)
 			{
 				result=result.Add(componentResult);
 				result=result.Add(

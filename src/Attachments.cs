@@ -82,9 +82,7 @@ namespace Welririx.Core.Attachments
             Dictionary<string, string> metadataDictionary,
             string[] args)
         {
-            Result myResult = Result.Success;
-            myResult = Update();
-            return myResult;
+            return Update();
         }
 
         /// <summary>
@@ -109,9 +107,7 @@ namespace Welririx.Core.Attachments
             Dictionary<string, string> metadataDictionary,
             string[] args)
         {
-            Result myResult = Result.Success;
-            myResult = Add();
-            return myResult;
+            return Add();
         }
 
 	    public Result AddAttachment(IAttachmentsCatalog catalog, IAttachment attachment, string attachmentFileLocation, Dictionary<string, string> metadataDictionary, string[] args)
@@ -183,27 +179,23 @@ namespace Welririx.Core.Attachments
 
         private Result DeleteProviderAttachment(IAttachmentsCatalog catalog, IAttachment attachment)
         {
-            var result = Result.Success;
-
             if (catalog.Provider == null || catalog.Provider == "EDMS")
             {
-                result = new Result(AttachmentsCatalogErrors.NOProvider, ResultSeverity.Error, "No Attachments Catalog Provider");
-                return result;
+                return new Result(AttachmentsCatalogErrors.NOProvider, ResultSeverity.Error, "No Attachments Catalog Provider");
             }
 
 
-            return result;
+            return Result.Success;
         }
 
 
         private DataSet fillDocumentMetaData(DataSet metadata, Dictionary<string, string> metadataDictionary)
         {
             DataRow dr = metadata.Tables[0].NewRow();
-            Dictionary<string, string>.Enumerator iter = metadataDictionary.GetEnumerator();
-            foreach (DataColumn stepNumber in dr.Table.Columns)
+            foreach (DataColumn column in dr.Table.Columns)
             {
-                if (metadataDictionary.ContainsKey(stepNumber.Caption))
-                    dr[stepNumber.Caption] = metadataDictionary[stepNumber.Caption];
+                if (metadataDictionary.ContainsKey(column.Caption))
+                    dr[column.Caption] = metadataDictionary[column.Caption];
             }
             metadata.Tables[0].Rows.Add(dr);
             return metadata;

@@ -302,7 +302,7 @@ namespace Welririx.Core.Attachments
               if (result.IsSuccess)
               {
                   accItem.AccessGroup.AccessGroupName = sNewName;
-                  result += ((IComponent)accItem.AccessGroup).Update();
+                  result += accItem.AccessGroup.Update();
               }
 
               if (result.IsSuccess)

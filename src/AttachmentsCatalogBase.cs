@@ -158,7 +158,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					this._attachmentsCatalogBaseData.SetNotNull("ATTCHMTCATKEY");
-					this._attachmentsCatalogBaseData.ATTCHMTCATKEY = (System.Int32)value;
+					this._attachmentsCatalogBaseData.ATTCHMTCATKEY = value;
 				}
 
 				if (sendOnChildChanged)
@@ -231,7 +231,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					this._attachmentsCatalogBaseData.SetNotNull("CATID");
-					this._attachmentsCatalogBaseData.CATID = (System.String)value;
+					this._attachmentsCatalogBaseData.CATID = value;
 				}
 
 
@@ -277,7 +277,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					this._attachmentsCatalogBaseData.SetNotNull("CATDESC");
-					this._attachmentsCatalogBaseData.CATDESC = (System.String)value;
+					this._attachmentsCatalogBaseData.CATDESC = value;
 				}
 
 
@@ -323,7 +323,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					this._attachmentsCatalogBaseData.SetNotNull("DSKVOLLABL");
-					this._attachmentsCatalogBaseData.DSKVOLLABL = (System.String)value;
+					this._attachmentsCatalogBaseData.DSKVOLLABL = value;
 				}
 
 
@@ -371,7 +371,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					this._attachmentsCatalogBaseData.SetNotNull("ENSUREUNIQUEFILENAMEFLAG");
-					this._attachmentsCatalogBaseData.ENSUREUNIQUEFILENAMEFLAG = (System.String)tempBooleanString;
+					this._attachmentsCatalogBaseData.ENSUREUNIQUEFILENAMEFLAG = tempBooleanString;
 				}
 
 
@@ -417,7 +417,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					this._attachmentsCatalogBaseData.SetNotNull("PHYSPATH");
-					this._attachmentsCatalogBaseData.PHYSPATH = (System.String)value;
+					this._attachmentsCatalogBaseData.PHYSPATH = value;
 				}
 
 
@@ -463,7 +463,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					this._attachmentsCatalogBaseData.SetNotNull("PROVIDER");
-					this._attachmentsCatalogBaseData.PROVIDER = (System.String)value;
+					this._attachmentsCatalogBaseData.PROVIDER = value;
 				}
 
 
@@ -509,7 +509,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					this._attachmentsCatalogBaseData.SetNotNull("THUMBPATH");
-					this._attachmentsCatalogBaseData.THUMBPATH = (System.String)value;
+					this._attachmentsCatalogBaseData.THUMBPATH = value;
 				}
 
 
@@ -555,7 +555,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					this._attachmentsCatalogBaseData.SetNotNull("CATPATH");
-					this._attachmentsCatalogBaseData.CATPATH = (System.String)value;
+					this._attachmentsCatalogBaseData.CATPATH = value;
 				}
 
 
@@ -603,7 +603,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					this._attachmentsCatalogBaseData.SetNotNull("USEASATTACHMENT");
-					this._attachmentsCatalogBaseData.USEASATTACHMENT = (System.String)tempBooleanString;
+					this._attachmentsCatalogBaseData.USEASATTACHMENT = tempBooleanString;
 				}
 
 
@@ -634,7 +634,7 @@ namespace Welririx.Core.Attachments
 		{
 			get
 			{
-				return (IComponentData)this._attachmentsCatalogBaseData;
+				return this._attachmentsCatalogBaseData;
 			}
 		}
 		#endregion

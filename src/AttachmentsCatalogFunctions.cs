@@ -146,7 +146,7 @@ namespace Welririx.Core.Attachments
 						{
 							// When the count is 1, lastProviderName is the single provider that
 							// was counted.
-							sInquireButtonToolTipMsg = "Search for documents in " + lastProviderName.ToString() + ".";
+							sInquireButtonToolTipMsg = "Search for documents in " + lastProviderName + ".";
 						}
 						else
 						{

@@ -77,7 +77,7 @@ namespace Welririx.Core.Attachments
                         // The key is copied onto the old business object before the object itself
                         // is replaced, so the old object is left holding the grandparent's key.
                         Attachment.BusinessObject.PrimaryKey = this.Parent.Parent.PrimaryKey;
-                        Attachment.BusinessObject = (IComponent)this.Parent.Parent;
+                        Attachment.BusinessObject = this.Parent.Parent;
                     }
 
                     // The CatalogID and BusinessObjectMoniker Are NPs in the EDMSAttachment object, but not in the HarvesterAttachment

@@ -54,11 +54,11 @@ namespace Welririx.Core.Attachments
                 oResult = GetChild("Welririx.Core.Attachments.Attachment", "Attachment", ref oComp, true);
                 if (oResult[0].Code == RESULT_ACCESSKEYMISSING)
                 {
-                    ((IAttachmentBase)((IAttachment)oComp)).AttachmentKey = _eDMSAttachmentBaseData.ATTCHMTKEY;
+                    ((IAttachment)oComp).AttachmentKey = _eDMSAttachmentBaseData.ATTCHMTKEY;
                 }
                 else if (oComp != null) 
                 { 
-                    _eDMSAttachmentBaseData.ATTCHMTKEY = ((IAttachmentBase)((IAttachment)oComp)).AttachmentKey;
+                    _eDMSAttachmentBaseData.ATTCHMTKEY = ((IAttachment)oComp).AttachmentKey;
                     InternalOnPropertyChanged("ATTCHMTKEY", _eDMSAttachmentBaseData.ATTCHMTKEY);
                 }
 
@@ -71,21 +71,21 @@ namespace Welririx.Core.Attachments
                 bool bHasChanged = false;
 
                 if ((value == null) && (_eDMSAttachmentBaseData.ATTCHMTKEY != NullDefault.IntDefault) ||
-                   ((value != null) && _eDMSAttachmentBaseData.ATTCHMTKEY != ((IAttachmentBase) value).AttachmentKey))
+                   ((value != null) && _eDMSAttachmentBaseData.ATTCHMTKEY != value.AttachmentKey))
                 {
                     _eDMSAttachmentBaseData.SetDirty("ATTCHMTKEY");
                     bHasChanged = true;
                 }
                 if (value == null || 
-                   (((IAttachmentBase)value).AttachmentKey == 0))
+                   (value.AttachmentKey == 0))
                 {
                     RemoveChild("Welririx.Core.Attachments.Attachment", "Attachment");
                     _eDMSAttachmentBaseData.ATTCHMTKEY = 1;
                 }
                 else
                 {
-                    SetChild("Welririx.Core.Attachments.Attachment", "Attachment", (IComponent)value);
-                    _eDMSAttachmentBaseData.ATTCHMTKEY = ((IAttachmentBase)value).AttachmentKey;
+                    SetChild("Welririx.Core.Attachments.Attachment", "Attachment", value);
+                    _eDMSAttachmentBaseData.ATTCHMTKEY = value.AttachmentKey;
                 }
                     
                 _eDMSAttachmentBaseData.SetNotNull("ATTCHMTKEY");            
