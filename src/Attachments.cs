@@ -917,18 +917,18 @@ namespace Welririx.Core.Attachments
 	        foreach (IAttachmentLink link in this)
             {
 	            bool saveAttachment = true;
-                IAttachment attachmentChildTemp = (IAttachment)ServerApplication.NewComponent("Welririx.Core.Attachments.Attachment", null, UserInfo);
-                IAttachmentsCatalog attachmentCatalogChildTemp = (IAttachmentsCatalog)ServerApplication.NewComponent("Welririx.Core.Attachments.AttachmentsCatalog", null, UserInfo);
-                attachmentCatalogChildTemp.AttachmentsCatalogKey = link.Attachment.Catalog.AttachmentsCatalogKey;
-                attachmentCatalogChildTemp.Load();
+                IAttachment storedAttachment = (IAttachment)ServerApplication.NewComponent("Welririx.Core.Attachments.Attachment", null, UserInfo);
+                IAttachmentsCatalog attachmentCatalog = (IAttachmentsCatalog)ServerApplication.NewComponent("Welririx.Core.Attachments.AttachmentsCatalog", null, UserInfo);
+                attachmentCatalog.AttachmentsCatalogKey = link.Attachment.Catalog.AttachmentsCatalogKey;
+                attachmentCatalog.Load();
 
 
-                IAttachmentCollection catalogAttachments = attachmentCatalogChildTemp.ATTCHMT;
+                IAttachmentCollection catalogAttachments = attachmentCatalog.ATTCHMT;
                 foreach (IAttachment attachmentChild in catalogAttachments)
                 {
                     if (attachmentChild.AttachmentID == link.Attachment.AttachmentID)
                     {
-                        attachmentChildTemp.AttachmentKey = attachmentChild.AttachmentKey;
+                        storedAttachment.AttachmentKey = attachmentChild.AttachmentKey;
                         saveAttachment = false;
                         break;
                     }
@@ -936,16 +936,16 @@ namespace Welririx.Core.Attachments
 
                 if (saveAttachment)
                 {
-                    attachmentChildTemp.AttachmentID = link.Attachment.AttachmentID;
-                    attachmentChildTemp.AttachmentName = link.Attachment.AttachmentName;
-                    attachmentChildTemp.Catalog = attachmentCatalogChildTemp;
-                    attachmentChildTemp.ThumbFile = link.Attachment.ThumbFile;
-                    attachmentChildTemp.Description = link.Attachment.Description;
-                    if (attachmentChildTemp.Description.Length < 1)
+                    storedAttachment.AttachmentID = link.Attachment.AttachmentID;
+                    storedAttachment.AttachmentName = link.Attachment.AttachmentName;
+                    storedAttachment.Catalog = attachmentCatalog;
+                    storedAttachment.ThumbFile = link.Attachment.ThumbFile;
+                    storedAttachment.Description = link.Attachment.Description;
+                    if (storedAttachment.Description.Length < 1)
                     {
-                        attachmentChildTemp.Description = " ";
+                        storedAttachment.Description = " ";
                     }
-                    result = attachmentChildTemp.Add();
+                    result = storedAttachment.Add();
                     if (!result.IsSuccess)
                     {
                         return result;
@@ -957,7 +957,7 @@ namespace Welririx.Core.Attachments
                 if (result.IsNoDataFound)
                 {
                     link.PrimaryKey = base.Parent.PrimaryKey;
-                    link.Attachment.AttachmentKey = attachmentChildTemp.AttachmentKey;
+                    link.Attachment.AttachmentKey = storedAttachment.AttachmentKey;
 
                     result = link.Add();
                 }

@@ -34,7 +34,7 @@ namespace Welririx.Core.Attachments
 		}
 
 		
-		#region Constructors (1)
+		#region Constructors
 
         /// <summary>
         /// Default constructor
@@ -55,10 +55,10 @@ namespace Welririx.Core.Attachments
 
         #endregion Constructors
 
-        #region Methods (7) 
+        #region Methods
 
 
-        // Public Methods (5) 
+        // Public Methods
 
         [Obsolete("This method has been deprecated, use the Update method")]
         public Result UpdateCatalog()
@@ -237,7 +237,7 @@ namespace Welririx.Core.Attachments
         }
 
 
-        // Private Methods (2) 
+        // Private Methods
 
         private Result AddAttachmentCatalogAccessGroup(int nParentGroupKey, int nSourceGroupKey, String sGroupName)
         {
@@ -257,13 +257,13 @@ namespace Welririx.Core.Attachments
                         result += accGroup.addAccessGrp(ref nId);
                         if (result.IsSuccess)
                         {
-                            IAccessGroupCollection tmp = (IAccessGroupCollection)ServerApplication.NewComponent("Welririx.Core.AccessControl.AccessGroupCollection", UserInfo);
-                            if (tmp != null)
+                            IAccessGroupCollection accGroupCollection = (IAccessGroupCollection)ServerApplication.NewComponent("Welririx.Core.AccessControl.AccessGroupCollection", UserInfo);
+                            if (accGroupCollection != null)
                             {
                                 int copiedRowCount = 0;
                                 // The copy targets accGroup.AccessGroupKey, which addAccessGrp is
                                 // expected to set; the returned id in nId is not used.
-                                result += tmp.CopyGroups(nSourceGroupKey, accGroup.AccessGroupKey, ref copiedRowCount);
+                                result += accGroupCollection.CopyGroups(nSourceGroupKey, accGroup.AccessGroupKey, ref copiedRowCount);
                             }
                         }
                     }
@@ -340,15 +340,15 @@ namespace Welririx.Core.Attachments
             try {
             Result lookupResult = Result.Success;
             int accessId = 0;
-            IAttachmentsCatalog tmpAtCat = (IAttachmentsCatalog)ServerApplication.NewComponent("Welririx.Core.Attachments.AttachmentsCatalog", UserInfo);
+            IAttachmentsCatalog storedCatalog = (IAttachmentsCatalog)ServerApplication.NewComponent("Welririx.Core.Attachments.AttachmentsCatalog", UserInfo);
 
-            if (tmpAtCat != null)
+            if (storedCatalog != null)
             {
                 // A fresh component is loaded so the old CatalogID is read from the database, not
                 // from this instance's pending changes.
-                tmpAtCat.AttachmentsCatalogKey = this.AttachmentsCatalogKey;
-                result += tmpAtCat.LoadByKey();
-                accessId = UserInfo.GetAccessId("Resource/Attachments Catalog/" + tmpAtCat.CatalogID +"/" + tmpAtCat.CatalogID, ref lookupResult);
+                storedCatalog.AttachmentsCatalogKey = this.AttachmentsCatalogKey;
+                result += storedCatalog.LoadByKey();
+                accessId = UserInfo.GetAccessId("Resource/Attachments Catalog/" + storedCatalog.CatalogID +"/" + storedCatalog.CatalogID, ref lookupResult);
             }
 
             if (lookupResult.IsSuccess && accessId > 0)
@@ -367,7 +367,7 @@ namespace Welririx.Core.Attachments
             return result;
         }
 
-        // Public Methods (5) 
+        // Public Methods
 
         public override Result Add()
         {

@@ -40,53 +40,53 @@ namespace Welririx.Core.Attachments
 
 			public override int GetColumnIndex(string name)
 			{
-				int temp = -1;
+				int index = -1;
 				switch(name.ToUpper())
 				{
 					case "ADDBY":
-						temp = 0;
+						index = 0;
 						break;
 					case "ADDDTTM":
-						temp = 1;
+						index = 1;
 						break;
 					case "ATTCHMTCATKEY":
-						temp = 2;
+						index = 2;
 						break;
 					case "CATDESC":
-						temp = 3;
+						index = 3;
 						break;
 					case "CATID":
-						temp = 4;
+						index = 4;
 						break;
 					case "CATPATH":
-						temp = 5;
+						index = 5;
 						break;
 					case "DSKVOLLABL":
-						temp = 6;
+						index = 6;
 						break;
 					case "ENSUREUNIQUEFILENAMEFLAG":
-						temp = 7;
+						index = 7;
 						break;
 					case "MODBY":
-						temp = 8;
+						index = 8;
 						break;
 					case "MODDTTM":
-						temp = 9;
+						index = 9;
 						break;
 					case "PHYSPATH":
-						temp = 10;
+						index = 10;
 						break;
 					case "PROVIDER":
-						temp = 11;
+						index = 11;
 						break;
 					case "THUMBPATH":
-						temp = 12;
+						index = 12;
 						break;
 					case "USEASATTACHMENT":
-						temp = 13;
+						index = 13;
 						break;
 				}
-				return temp;
+				return index;
 			}
 
 			protected override void Copy(AttachmentsCatalogBase.AttachmentsCatalogBaseData from, AttachmentsCatalogBase.AttachmentsCatalogBaseData to) {
@@ -181,12 +181,12 @@ namespace Welririx.Core.Attachments
 		{
 			get
 			{
-				IComponent result;
-				Result tempResult = this.GetChild("Welririx.Core.Attachments.AttachmentCollection", "ATTCHMT", out result);
+				IComponent childComponent;
+				Result result = this.GetChild("Welririx.Core.Attachments.AttachmentCollection", "ATTCHMT", out childComponent);
 
-				if (tempResult[0].Code == RESULT_ACCESSKEYMISSING)
-					((IAttachmentCollectionBase)((IAttachmentCollection)result)).Catalog = this._attachmentsCatalogBaseData.ATTCHMTCATKEY;
-				return (IAttachmentCollection)result;
+				if (result[0].Code == RESULT_ACCESSKEYMISSING)
+					((IAttachmentCollection)childComponent).Catalog = this._attachmentsCatalogBaseData.ATTCHMTCATKEY;
+				return (IAttachmentCollection)childComponent;
 			}
 		}
 
@@ -355,9 +355,9 @@ namespace Welririx.Core.Attachments
 				}
 				bool sendPropertyChangedEvent = false;
 
-					string tempBooleanString = value ? "Y" : "N";
+					string yesNoValue = value ? "Y" : "N";
 					
-				if (this._attachmentsCatalogBaseData.ENSUREUNIQUEFILENAMEFLAG != tempBooleanString)
+				if (this._attachmentsCatalogBaseData.ENSUREUNIQUEFILENAMEFLAG != yesNoValue)
 				{
 					this._attachmentsCatalogBaseData.SetDirty("ENSUREUNIQUEFILENAMEFLAG");
 					sendPropertyChangedEvent = true;
@@ -371,7 +371,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					this._attachmentsCatalogBaseData.SetNotNull("ENSUREUNIQUEFILENAMEFLAG");
-					this._attachmentsCatalogBaseData.ENSUREUNIQUEFILENAMEFLAG = tempBooleanString;
+					this._attachmentsCatalogBaseData.ENSUREUNIQUEFILENAMEFLAG = yesNoValue;
 				}
 
 
@@ -587,9 +587,9 @@ namespace Welririx.Core.Attachments
 				}
 				bool sendPropertyChangedEvent = false;
 
-					string tempBooleanString = value ? "Y" : "N";
+					string yesNoValue = value ? "Y" : "N";
 					
-				if (this._attachmentsCatalogBaseData.USEASATTACHMENT != tempBooleanString)
+				if (this._attachmentsCatalogBaseData.USEASATTACHMENT != yesNoValue)
 				{
 					this._attachmentsCatalogBaseData.SetDirty("USEASATTACHMENT");
 					sendPropertyChangedEvent = true;
@@ -603,7 +603,7 @@ namespace Welririx.Core.Attachments
 				else
 				{
 					this._attachmentsCatalogBaseData.SetNotNull("USEASATTACHMENT");
-					this._attachmentsCatalogBaseData.USEASATTACHMENT = tempBooleanString;
+					this._attachmentsCatalogBaseData.USEASATTACHMENT = yesNoValue;
 				}
 
 

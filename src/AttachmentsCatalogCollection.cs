@@ -32,7 +32,7 @@ namespace Welririx.Core.Attachments
 
         #endregion Attributes
 
-		#region Constructors (1)
+		#region Constructors
 		public AttachmentsCatalogCollection() : base()
 		{
 		}
@@ -47,10 +47,10 @@ namespace Welririx.Core.Attachments
 		}
 		#endregion Constructors
 
-		#region Methods (2)
+		#region Methods
 
 
-		// Public Methods (3) 
+		// Public Methods
 
 		// Gets a string collection containing the names of the EDMS catalogs (those that use an EDMS document provider) defined in our system.
 		public StringCollection GetEDMSCatalogNames()
@@ -83,19 +83,19 @@ namespace Welririx.Core.Attachments
 							if ( _EDMSproviderList != null && _EDMSproviderList.Count > 0 )
 							{
 								Result result = Result.Success;
-								AttachmentsCatalogCollection tmpAttCatCol = (AttachmentsCatalogCollection)ServerApplication.NewComponent("Welririx.Core.Attachments.AttachmentsCatalogCollection", this.UserInfo);
-								if (tmpAttCatCol != null)
+								AttachmentsCatalogCollection catalogs = (AttachmentsCatalogCollection)ServerApplication.NewComponent("Welririx.Core.Attachments.AttachmentsCatalogCollection", this.UserInfo);
+								if (catalogs != null)
 								{
-									result = tmpAttCatCol.Load();
+									result = catalogs.Load();
 									if (result.IsSuccess)
 									{
-										foreach (AttachmentsCatalog tmpAttCat in tmpAttCatCol)
+										foreach (AttachmentsCatalog catalog in catalogs)
 										{
 											// Only a catalog whose provider is one of the EDMS providers is listed.
-											if(_EDMSproviderList.Contains(tmpAttCat.Provider))
+											if(_EDMSproviderList.Contains(catalog.Provider))
 											{
-												_EDMSCatalogList.Add(tmpAttCat.CatalogID);
-												_EDMSCatalogProviderList.Add(tmpAttCat.Provider);
+												_EDMSCatalogList.Add(catalog.CatalogID);
+												_EDMSCatalogProviderList.Add(catalog.Provider);
 											}
 										}
 									}

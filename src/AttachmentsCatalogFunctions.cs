@@ -109,10 +109,10 @@ namespace Welririx.Core.Attachments
 							bool haveAccess = UserInfo.HaveAccRight("Resource/Attachments Catalog/" + AttachmentCatalog.CatalogID + "/View Attachment", "Resource/Attachments Catalog/" + AttachmentCatalog.CatalogID + "/View Attachment");
 							if (haveAccess)
 							{
-								// This counts changes of provider between consecutive viewable
-								// catalogs, not distinct providers. Providers A, B, A in that
-								// order give 3, while A, A gives 1. Only the first provider is
-								// remembered.
+								// This counts the first viewable catalog and every later one whose
+								// provider differs from that first one, not distinct providers.
+								// Providers A, B, B in that order give 3, A, B, A give 2 and A, A
+								// gives 1. Only the first provider is remembered.
 								if (lastProviderName == null)
 								{
 									iCatalogWithEDMSCount = iCatalogWithEDMSCount + 1;

@@ -310,25 +310,25 @@ namespace Welririx.Core.Attachments
                 return _eDMSAttachmentBaseData;
             }
         }
-        #region Check memebers    
+        #region Check members
         protected override Result CheckAllRequired()
         {
             Result oResult = Result.Success;
-            Result oResult2 = Result.Success;
+            Result oChildResult = Result.Success;
 
             oResult = base.CheckAllRequired();
 
             // Attachment child object check
             if (this.Attachment != null)
             {
-                oResult2 = this.Attachment.CheckRequiredIDs();
+                oChildResult = this.Attachment.CheckRequiredIDs();
                 
             }
 
             // Child association
-            if (this.Attachment == null || this.Attachment.IsNullRec || IsNull("ATTCHMTKEY") || !oResult2.IsSuccess)
+            if (this.Attachment == null || this.Attachment.IsNullRec || IsNull("ATTCHMTKEY") || !oChildResult.IsSuccess)
             {
-                oResult = oResult.Add(oResult2);
+                oResult = oResult.Add(oChildResult);
                 oResult = oResult.Add(new Result(EDMSAttachmentErrors.NOAttachment, ResultSeverity.Error, 
                     LoadLocalString("Component_ErrorRequired", "Attachment", "EDMSAttachment")));
             }
@@ -348,19 +348,19 @@ namespace Welririx.Core.Attachments
         protected override Result CheckChildrenInDatabase()
         {
             Result oResult = Result.Success;
-            Result oTempResult = Result.Success;
+            Result oChildResult = Result.Success;
 
             oResult = base.CheckChildrenInDatabase();
 
             // Attachment child component
             if (this.Attachment != null)
             {
-                oTempResult = this.Attachment.CheckInDatabase();
-                if (!oTempResult.IsSuccess)
+                oChildResult = this.Attachment.CheckInDatabase();
+                if (!oChildResult.IsSuccess)
                 {
                     oResult = oResult.Add(new Result(EDMSAttachmentErrors.INVALIDAttachment, ResultSeverity.Error, 
                         LoadLocalString("Component_ErrorInvalidRecord", "Attachment")));
-                    oResult = oResult.Add(oTempResult);
+                    oResult = oResult.Add(oChildResult);
                 }
                 else if (this.IsDirty("ATTCHMTKEY") && !this.Attachment.IsEffective 
                         && this.Attachment.IsLoaded)
