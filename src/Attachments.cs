@@ -139,14 +139,7 @@ namespace Welririx.Core.Attachments
                 myResult = base.DeleteInternal();
                 if (myResult.IsSuccess)
                 {
-                    if (myResult.IsSuccess)
-                    {
-                        myResult = CommitTransaction("Delete Attachment");
-                    }
-                    else
-                    {
-                        myResult += RollBackTransaction("Delete Attachment");
-                    }
+                    myResult = CommitTransaction("Delete Attachment");
                 }
                 else
                 {
